@@ -12,5 +12,17 @@ namespace XF4iOSAndroidMacDemo
       Program.Start ();
       Assert.Equal ("Window 1: " + Row, Program.Text ());
     }
+
+    [Fact]
+    public void NewWindowShowsRedPushMeThatPushesTheRow ()
+    {
+      Program.Start ();
+      Program.Click ("New Window");
+      Assert.EndsWith ("Window 2: Button Push Me (#FFFF0000)\n", Program.Text ());
+      Program.Click ("Push Me");
+      Assert.EndsWith ("Window 2: " + Row, Program.Text ());
+      Program.Click ("New Window");
+      Assert.EndsWith ("Window 3: Button Push Me (#FFFF0000)\n", Program.Text ());
+    }
   }
 }

@@ -10,6 +10,15 @@ using Xamarin.Forms.Internals;
 
 namespace XF4iOSAndroidMacDemo
 {
+  public class NewWindowHelper : INewWindowHelper
+  {
+    public void Show (Page page)
+    {
+      // A NavigationPage gives the page the navigation stack that Push Me's PushAsync needs.
+      Program.Windows.Add (new NavigationPage (page));
+    }
+  }
+
   public class PlatformProxy : DispatchProxy
   {
     protected override object Invoke (MethodInfo method, object[] args)
@@ -31,6 +40,7 @@ namespace XF4iOSAndroidMacDemo
     {
       Device.PlatformServices = DispatchProxy.Create<IPlatformServices, PlatformProxy> ();
       DependencyService.RegisterSingleton (DispatchProxy.Create<ISystemResourcesProvider, PlatformProxy> ());
+      DependencyService.Register<INewWindowHelper, NewWindowHelper> ();
       var app = new App ();
       Windows.Clear ();
       Windows.Add (app.MainPage);
