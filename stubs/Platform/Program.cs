@@ -23,7 +23,8 @@ namespace XF4iOSAndroidMacDemo
   {
     protected override object Invoke (MethodInfo method, object[] args)
     {
-      switch (method.Name) {
+      switch (method.Name)
+      {
         case "GetAssemblies": return AppDomain.CurrentDomain.GetAssemblies ();
         case "GetSystemResources": return new ResourceDictionary ();
         case "get_RequestedTheme": return OSAppTheme.Unspecified;
